@@ -1,7 +1,6 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
-using Agilent.SA.InstInterfaces;
-using Agilent.SA.Metadata;
 
 namespace Agilent.SA.Metadata.Example
 {
@@ -17,11 +16,18 @@ namespace Agilent.SA.Metadata.Example
                 ? args
                 : assembly.GetTypes().Where(IsMode).Select(t => t.Name).OrderBy(n => n, StringComparer.Ordinal).ToArray();
 
-            var unknown = names.Where(n => !IsMode(assembly.GetType("Agilent.SA.Metadata." + n))).ToList();
-            foreach (var name in names.Except(unknown))
+            var unknown = new List<string>();
+            foreach (var name in names)
             {
-                var mode = (AbstractMetadata)Activator.CreateInstance(assembly.GetType("Agilent.SA.Metadata." + name));
-                Print(mode, name);
+                var type = assembly.GetType("Agilent.SA.Metadata." + name);
+                if (IsMode(type))
+                {
+                    Print((AbstractMetadata)Activator.CreateInstance(type), name);
+                }
+                else
+                {
+                    unknown.Add(name);
+                }
             }
 
             foreach (var name in unknown)

@@ -7,7 +7,6 @@ namespace Agilent.SA.Utils
         /// <summary>
         /// Asserts the condition in debug builds; does nothing in release builds.
         /// </summary>
-        [Conditional("DEBUG")]
         public static void DebugAssert(string message, bool condition)
         {
             Debug.Assert(condition, message);
