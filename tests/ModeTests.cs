@@ -62,5 +62,11 @@ namespace Agilent.SA.Metadata.Tests
             Assert.Equal(count, mode.GetMetadata().Count);
             Assert.Equal(active, mode.ActiveMeasurement?.Name);
         }
+
+        [Fact]
+        public void Cdma2kNamesSpuriousEmissionsSpurAsTheOtherModesDo()
+        {
+            Assert.Equal("SPURious", Measurement(Create("Cdma2kMetadata"), SoValues.Meas.Spur).ScpiName);
+        }
     }
 }

@@ -36,7 +36,7 @@ namespace Agilent.SA.Metadata
                                    new ViewInfo("Rel Pwr Freq", (SoftpanelResources.RelPwrFreq)),
                                    new ViewInfo("Integrated Power", (SoftpanelResources.IntegratedPower)),
                                    new ViewInfo("Gate", SoftpanelResources.GateView, false));
-            AddMeasurementAndViews(new MeasurementInfo("SPE", "Spurious Emissions") { ScpiName = "SPURious" },
+            AddMeasurementAndViews(new MeasurementInfo("SPUR", "Spurious Emissions") { ScpiName = "SPURious" },
                                    new ViewInfo("Graph+Metrics", (SoftpanelResources.GraphPlusMetrics)),
                                    new ViewInfo("All Ranges", (SoftpanelResources.AllRanges)),
                                    new ViewInfo("Gate", SoftpanelResources.GateView, false));
