@@ -8,28 +8,28 @@ namespace Agilent.SA.Metadata
         public DcatvMetadata()
         {
             AddMeasurementAndViews(new MeasurementInfo("WAV", "IQ Waveform") { ScpiName = "WAVeform" },
-                new ViewInfo("RF Envelope", (SoftpanelResources.RfEnvelope)),
-                new ViewInfo("IQ Waveform", (SoftpanelResources.IQWaveform)));
+                new ViewInfo("RF Envelope", SoftpanelResources.RfEnvelope),
+                new ViewInfo("IQ Waveform", SoftpanelResources.IQWaveform));
 
             AddMeasurementAndViews(new MeasurementInfo("ACP", "ACP") { ScpiName = "ACPower" },
-                                   new ViewInfo("Normal", (SoftpanelResources.Normal)),
-                                   new ViewInfo("Carrier Info", (SoftpanelResources.CarrierInfo)),
+                                   new ViewInfo("Normal", SoftpanelResources.Normal),
+                                   new ViewInfo("Carrier Info", SoftpanelResources.CarrierInfo),
                                    new ViewInfo("Gate", SoftpanelResources.GateView, false));
 
             AddMeasurementAndViews(new MeasurementInfo("CHP", "Channel Power") { ScpiName = "CHPower" },
-                                   new ViewInfo("Normal", (SoftpanelResources.Normal)),
+                                   new ViewInfo("Normal", SoftpanelResources.Normal),
                                    new ViewInfo("Gate", SoftpanelResources.GateView, false));
 
             AddActiveMeasurementAndViews(new MeasurementInfo("MON", "Monitor Spectrum") { ScpiName = "MONitor" }, //active measurement
-                                   new ViewInfo("Normal", (SoftpanelResources.Normal)),
+                                   new ViewInfo("Normal", SoftpanelResources.Normal),
                                    new ViewInfo("Gate", SoftpanelResources.GateView, false));
             AddMeasurementAndViews(new MeasurementInfo("PST", "Power Stat CCDF") { ScpiName = "PSTatistic" },
-                new ViewInfo("Normal", (SoftpanelResources.Normal)));
+                new ViewInfo("Normal", SoftpanelResources.Normal));
 
             AddMeasurementAndViews(new MeasurementInfo("SEM", "SEM") { ScpiName = "SEMask" },
-                                   new ViewInfo("Abs Pwr Freq", (SoftpanelResources.AbsPwrFreq)),
-                                   new ViewInfo("Rel Pwr Freq", (SoftpanelResources.RelPwrFreq)),
-                                   new ViewInfo("Integrated Power", (SoftpanelResources.IntegratedPower)),
+                                   new ViewInfo("Abs Pwr Freq", SoftpanelResources.AbsPwrFreq),
+                                   new ViewInfo("Rel Pwr Freq", SoftpanelResources.RelPwrFreq),
+                                   new ViewInfo("Integrated Power", SoftpanelResources.IntegratedPower),
                                    new ViewInfo("Gate", SoftpanelResources.GateView, false));
         }
         public override string GetTitle(object conditions = null) { return "DCatv"; }
