@@ -24,7 +24,7 @@ namespace Agilent.SA.Metadata
 
             // add only one name for the parent tree node if multiple measurements wrap the same views
             AddActiveMeasurementAndViews(
-                new MeasurementInfo(SoValues.Meas.Gpsa, gpsaTitle + "") { ScpiName = "SANalyzer" },
+                new MeasurementInfo(SoValues.Meas.Gpsa, gpsaTitle) { ScpiName = "SANalyzer" },
                 new ViewInfo(SoValues.MeasView.Normal, SoftpanelResources.Normal, true),
                 new ViewInfo(SoValues.MeasView.Spectrogram, SoftpanelResources.Spectrogram, true, "EnhancedDisplayPackage"),
                 new ViewInfo(SoValues.MeasView.TraceAndZoom, SoftpanelResources.TraceZoom, true, "EnhancedDisplayPackage"),
